@@ -8,9 +8,9 @@ using System.IO;
 namespace AuxiliaryTools
 {
     /// <summary>
-    /// Owns the user's copy of HVAC.XML. Reads come from the document loaded in the constructor.
-    /// Most writes edit the file on disk by path, so they do not change what this instance's
-    /// getters return.
+    /// Owns the user's copy of HVAC.XML. Reads come from the document loaded in the constructor
+    /// or reloaded by WriteValue. Most writes edit the file on disk by path, so they do not change
+    /// what this instance's getters return until then.
     /// </summary>
     public class HVACUserSetting
     {
@@ -110,6 +110,9 @@ namespace AuxiliaryTools
         {
             try
             {
+                // Reload the file first so the save keeps what the path-based writers stored.
+                xml = XMLOperating.LoadXml(loadxmlpath);
+                code = xml.FirstChild.NextSibling;
                 //读取parentNode节点是否在文档中存在
                 XmlNode node1 = code.SelectSingleNode(parentNode);
                 // Missing nodes are created as direct children of the root. Each name has to be a
@@ -130,12 +133,10 @@ namespace AuxiliaryTools
                     node.InnerText = text;
                     node1.AppendChild(node);
                 }
-                // The whole in-memory document is saved. Any exception, including a failed save,
-                // is swallowed without notice.
                 xml.Save(loadxmlpath);
             }
             catch (Exception)
-            { }
+            { throw; }
         }
         #endregion
         #region get class
@@ -381,7 +382,7 @@ namespace AuxiliaryTools
         #region 道通管件设置
         /// <summary>
         /// This writes to disk only. GetOrderPipesBySpacingSpiderConnectStyleText on the same
-        /// instance keeps returning the value loaded at construction.
+        /// instance keeps returning the value loaded at construction or by the last WriteValue.
         /// </summary>
         public void WriteOrderPipesBySpacingSpiderConnectStyleText(String text)
         {

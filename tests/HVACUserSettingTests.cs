@@ -55,6 +55,10 @@ namespace AuxiliaryTools.Tests
             Assert.Equal("Red", setting.GetValue("Custom", "Color"));
             Assert.Equal("", setting.GetValue("Custom", "Size"));
             Assert.Equal("", setting.GetValue("Missing", "Color"));
+
+            setting.WriteOrderPipesBySpacingSpiderConnectStyleText("ConfirmAreaSelection");
+            setting.WriteValue("Custom", "Color", "Blue");
+            Assert.Equal("ConfirmAreaSelection", new HVACUserSetting().GetOrderPipesBySpacingSpiderConnectStyleText());
         }
 
         [Fact]
