@@ -15,7 +15,7 @@ namespace AuxiliaryTools
     public class HVACUserSetting
     {
         /// <summary>
-        /// 配置文件的根节点
+        /// 配置文件
         /// </summary>
         XmlDocument xml;
         /// <summary>
@@ -23,9 +23,9 @@ namespace AuxiliaryTools
         /// </summary>
         String loadxmlpath;
         /// <summary>
-        /// Exdat节点
+        /// 配置文件的根节点
         /// </summary>
-        XmlNode code;
+        XmlNode root;
         #region main
         /// <summary>
         /// 构造函数，读取用户目录下的配置文件，版本不一致时用默认配置文件覆盖
@@ -34,7 +34,7 @@ namespace AuxiliaryTools
         {
             loadxmlpath = "";
             loadxmlpath = Path.Combine(Product.UserDataLocation, "HVAC.XML");
-            string beforeFileLoadPath = Path.Combine(Product.DataLocation, "HVAC.XML");
+            string defaultFilePath = Path.Combine(Product.DataLocation, "HVAC.XML");
             // A missing default file makes File.Copy throw here, and the constructor fails.
             if (!File.Exists(loadxmlpath))
             {
@@ -45,7 +45,7 @@ namespace AuxiliaryTools
                 }
                 // The copy runs only when the user file is missing, so this copy never overwrites
                 // an existing file.
-                File.Copy(beforeFileLoadPath, loadxmlpath);
+                File.Copy(defaultFilePath, loadxmlpath);
             }
             // If the user file cannot be parsed, it is deleted and copied again from the defaults.
             // This keeps the constructor from failing on a damaged file, but it also drops the
@@ -60,25 +60,25 @@ namespace AuxiliaryTools
                 File.Copy(Path.Combine(Product.DataLocation, "HVAC.XML"), loadxmlpath);
                 xml = XMLOperating.LoadXml(loadxmlpath);
             }
-            string valuemax = "";
+            string defaultVersion = "";
 
             // The version always comes from the shipped default file. FirstChild.NextSibling
             // assumes the first child is the XML declaration and the second is the root element
             // carrying the Version attribute.
-            valuemax = ((XmlElement)XMLOperating.LoadXml(beforeFileLoadPath).FirstChild.NextSibling).GetAttribute("Version");
+            defaultVersion = ((XmlElement)XMLOperating.LoadXml(defaultFilePath).FirstChild.NextSibling).GetAttribute("Version");
             // Every relative lookup in GetValue and WriteValue starts from this root element.
-            code = xml.FirstChild.NextSibling;
+            root = xml.FirstChild.NextSibling;
             // Any difference triggers the refresh, newer or older, and a missing attribute
             // compares as an empty string. The refresh replaces the whole user file, so every
             // saved preference is lost and the defaults come back.
-            if (((XmlElement)code).GetAttribute("Version") != valuemax)
+            if (((XmlElement)root).GetAttribute("Version") != defaultVersion)
             {
                 File.Copy(Path.Combine(Product.DataLocation, "HVAC.XML"), loadxmlpath, true);
-                // The document is reloaded and code is found again because the old nodes belong to
+                // The document is reloaded and root is found again because the old nodes belong to
                 // the replaced content.
                 xml = new XmlDocument();
                 xml.Load(loadxmlpath);
-                code = xml.FirstChild.NextSibling;
+                root = xml.FirstChild.NextSibling;
             }
         }
         /// <summary>
@@ -93,7 +93,7 @@ namespace AuxiliaryTools
             // an empty string, so they cannot tell a missing node from an empty value.
             try
             {
-                return code.SelectSingleNode(parentNode).SelectSingleNode(subNode).InnerText;
+                return root.SelectSingleNode(parentNode).SelectSingleNode(subNode).InnerText;
             }
             catch (Exception)
             {
@@ -112,15 +112,15 @@ namespace AuxiliaryTools
             {
                 // Reload the file first so the save keeps what the path-based writers stored.
                 xml = XMLOperating.LoadXml(loadxmlpath);
-                code = xml.FirstChild.NextSibling;
+                root = xml.FirstChild.NextSibling;
                 //读取parentNode节点是否在文档中存在
-                XmlNode node1 = code.SelectSingleNode(parentNode);
+                XmlNode node1 = root.SelectSingleNode(parentNode);
                 // Missing nodes are created as direct children of the root. Each name has to be a
                 // single valid element name, not a path.
                 if (node1 == null)
                 {
                     node1 = xml.CreateElement(parentNode);
-                    code.AppendChild(node1);
+                    root.AppendChild(node1);
                 }
                 XmlNode node2 = node1.SelectSingleNode(subNode);
                 if (node2 != null)
