@@ -32,7 +32,6 @@ namespace AuxiliaryTools
         /// </summary>
         public HVACUserSetting()
         {
-            loadxmlpath = "";
             loadxmlpath = Path.Combine(Product.UserDataLocation, "HVAC.XML");
             string defaultFilePath = Path.Combine(Product.DataLocation, "HVAC.XML");
             // A missing default file makes File.Copy throw here, and the constructor fails.
@@ -57,15 +56,13 @@ namespace AuxiliaryTools
             catch
             {//保证用户设置文件的正确性
                 File.Delete(loadxmlpath);
-                File.Copy(Path.Combine(Product.DataLocation, "HVAC.XML"), loadxmlpath);
+                File.Copy(defaultFilePath, loadxmlpath);
                 xml = XMLOperating.LoadXml(loadxmlpath);
             }
-            string defaultVersion = "";
-
             // The version always comes from the shipped default file. FirstChild.NextSibling
             // assumes the first child is the XML declaration and the second is the root element
             // carrying the Version attribute.
-            defaultVersion = ((XmlElement)XMLOperating.LoadXml(defaultFilePath).FirstChild.NextSibling).GetAttribute("Version");
+            string defaultVersion = ((XmlElement)XMLOperating.LoadXml(defaultFilePath).FirstChild.NextSibling).GetAttribute("Version");
             // Every relative lookup in GetValue and WriteValue starts from this root element.
             root = xml.FirstChild.NextSibling;
             // Any difference triggers the refresh, newer or older, and a missing attribute
@@ -73,7 +70,7 @@ namespace AuxiliaryTools
             // saved preference is lost and the defaults come back.
             if (((XmlElement)root).GetAttribute("Version") != defaultVersion)
             {
-                File.Copy(Path.Combine(Product.DataLocation, "HVAC.XML"), loadxmlpath, true);
+                File.Copy(defaultFilePath, loadxmlpath, true);
                 // The document is reloaded and root is found again because the old nodes belong to
                 // the replaced content.
                 xml = new XmlDocument();
