@@ -105,35 +105,30 @@ namespace AuxiliaryTools
         /// <param name="text">值</param>
         public void WriteValue(String parentNode, String subNode, String text)
         {
-            try
+            // Reload the file first so the save keeps what the path-based writers stored.
+            xml = XMLOperating.LoadXml(loadxmlpath);
+            root = xml.FirstChild.NextSibling;
+            //读取parentNode节点是否在文档中存在
+            XmlNode node1 = root.SelectSingleNode(parentNode);
+            // Missing nodes are created as direct children of the root. Each name has to be a
+            // single valid element name, not a path.
+            if (node1 == null)
             {
-                // Reload the file first so the save keeps what the path-based writers stored.
-                xml = XMLOperating.LoadXml(loadxmlpath);
-                root = xml.FirstChild.NextSibling;
-                //读取parentNode节点是否在文档中存在
-                XmlNode node1 = root.SelectSingleNode(parentNode);
-                // Missing nodes are created as direct children of the root. Each name has to be a
-                // single valid element name, not a path.
-                if (node1 == null)
-                {
-                    node1 = xml.CreateElement(parentNode);
-                    root.AppendChild(node1);
-                }
-                XmlNode node2 = node1.SelectSingleNode(subNode);
-                if (node2 != null)
-                {
-                    node2.InnerText = text;
-                }
-                else
-                {
-                    XmlNode node = xml.CreateElement(subNode);
-                    node.InnerText = text;
-                    node1.AppendChild(node);
-                }
-                xml.Save(loadxmlpath);
+                node1 = xml.CreateElement(parentNode);
+                root.AppendChild(node1);
             }
-            catch (Exception)
-            { throw; }
+            XmlNode node2 = node1.SelectSingleNode(subNode);
+            if (node2 != null)
+            {
+                node2.InnerText = text;
+            }
+            else
+            {
+                XmlNode node = xml.CreateElement(subNode);
+                node.InnerText = text;
+                node1.AppendChild(node);
+            }
+            xml.Save(loadxmlpath);
         }
         #endregion
         #region get class
